@@ -13,8 +13,12 @@ public static class GameControl
     static GameControl()
     {
         if (!File.Exists(path)) return;
-        var saved = JsonDocument.Parse(File.ReadAllText(path)).RootElement;
-        foreach (var field in typeof(GameControl).GetFields()) field.SetValue(null, saved.GetProperty(field.Name).Deserialize(field.FieldType));
+        try
+        {
+            var saved = JsonDocument.Parse(File.ReadAllText(path)).RootElement;
+            foreach (var field in typeof(GameControl).GetFields()) if (saved.TryGetProperty(field.Name, out var value)) field.SetValue(null, value.Deserialize(field.FieldType));
+        }
+        catch (JsonException) { }
     }
 
     public static void Save()

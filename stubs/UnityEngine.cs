@@ -26,7 +26,7 @@ namespace UnityEngine
         }
     }
 
-    public class WaitForSeconds(float seconds) { public float seconds = seconds; }
+    public record WaitForSeconds(float seconds);
 
     public class GameObject
     {
@@ -66,7 +66,7 @@ namespace UnityEngine.UI
     public class Image : Behaviour { }
 }
 
-namespace UnityEngine.Video { class VideoPlayer { } }
+namespace UnityEngine.Video { }
 
 namespace UnityEngine.Analytics
 {

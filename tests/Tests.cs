@@ -16,7 +16,6 @@ public unsafe class Tests
         Console.SetOut(output);
     }
 
-    // A new start: clears GameControl and runs its static constructor again
     static void Restart()
     {
         foreach (var field in typeof(GameControl).GetFields()) field.SetValue(null, null);
@@ -30,6 +29,11 @@ public unsafe class Tests
         GameControl.Save();
         Restart();
         Assert.Equal(2500, GameControl.highscores[9]);
+        File.WriteAllText("save.json", "{\"watchedVid3\": true}");
+        Restart();
+        Assert.True(GameControl.watchedVid3);
+        File.WriteAllText("save.json", "{");
+        Restart();
     }
 
     [Fact]
@@ -43,9 +47,8 @@ public unsafe class Tests
     [Fact]
     public void MainMenuPlaysIntroOnFirstRunOnly()
     {
-        Assert.False(Player.Load<PlayVid1, Image>("MainMenu/Canvas/blank")[0].enabled);
-        Restart();
-        Assert.False(Player.Load<PlayVid1, Image>("MainMenu/Canvas/blank")[0].enabled);
+        for (int run = 0; run < 2; run++, Restart())
+            Assert.False(Player.Load<PlayVid1, Image>("MainMenu/Canvas/blank")[0].enabled);
         Assert.Equal("Playing vid1.mp4\n", output.ToString());
     }
 
@@ -54,9 +57,8 @@ public unsafe class Tests
     {
         GameControl.highscores[9] = 1200;
         GameControl.totalclassyplays = 4;
-        Assert.False(Player.Load<PlayVid3, Image>("blank")[0].enabled);
-        Restart();
-        Assert.False(Player.Load<PlayVid3, Image>("blank")[0].enabled);
+        for (int run = 0; run < 2; run++, Restart())
+            Assert.False(Player.Load<PlayVid3, Image>("blank")[0].enabled);
         Assert.Equal("PlayFinalGame: [TopScore, 1200], [TotalScore, 0], [TimePlayed, 0], [GamesPlayed, 0], [TPCollected, 0], [BowPlays, 0], [ButtPlays, 0], [HairyPlays, 0], [ClassyPlays, 4]\nPlaying vid3.mp4\n", output.ToString());
     }
 }
