@@ -11,16 +11,16 @@ public class PlayVid3 : MonoBehaviour
         if (GameControl.watchedVid3 == false)
         {
             string eventName = "PlayFinalGame";
-            var parameters = new System.Collections.Generic.Dictionary<string, object>();
-            parameters.Add("TopScore", (GameControl.highscores[9]));
-            parameters.Add("TotalScore", (GameControl.cumulativescore));
-            parameters.Add("TimePlayed", (GameControl.timeplayed));
-            parameters.Add("GamesPlayed", (GameControl.gamesplayed));
-            parameters.Add("TPCollected", (GameControl.tpcount));
-            parameters.Add("BowPlays", (GameControl.totalbowplays));
-            parameters.Add("ButtPlays", (GameControl.totalbuttplays));
-            parameters.Add("HairyPlays", (GameControl.totalhairyplays));
-            parameters.Add("ClassyPlays", (GameControl.totalclassyplays));
+            var parameters = new Dictionary<string, object>();
+            parameters.Add("TopScore", GameControl.highscores[9]);
+            parameters.Add("TotalScore", GameControl.cumulativescore);
+            parameters.Add("TimePlayed", GameControl.timeplayed);
+            parameters.Add("GamesPlayed", GameControl.gamesplayed);
+            parameters.Add("TPCollected", GameControl.tpcount);
+            parameters.Add("BowPlays", GameControl.totalbowplays);
+            parameters.Add("ButtPlays", GameControl.totalbuttplays);
+            parameters.Add("HairyPlays", GameControl.totalhairyplays);
+            parameters.Add("ClassyPlays", GameControl.totalclassyplays);
             Analytics.CustomEvent(eventName, parameters);
 
             GameControl.watchedVid3 = true;
